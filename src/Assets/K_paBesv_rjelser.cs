@@ -147,7 +147,7 @@ public class KöpaBesvärjelser : MonoBehaviour {
 		}
 	}
 	
-	void add(int index) {
+	public void add(int index) {
 
 		int i = formler.FindIndex (x => x.index == index);
 		string namn = Färdighetslista.lista.Find (x => x.index == index).namn;
@@ -209,7 +209,7 @@ public class KöpaBesvärjelser : MonoBehaviour {
 		}
 	}
 	
-	void sub(int index)
+	public void sub(int index)
 	{
 		int i = formler.FindIndex (x => x.index == index);
 		string namn = Färdighetslista.lista.Find (x => x.index == index).namn;

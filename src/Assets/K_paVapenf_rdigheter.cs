@@ -402,7 +402,7 @@ public class KöpaVapenfärdigheter : MonoBehaviour {
         }
     }
 
-    void add(int index)
+    public void add(int index)
     {
         int i = färdigheter.FindIndex(x => x.index == index);
         string namn = Färdighetslista.lista.Find(x => x.index == index).namn;
@@ -455,7 +455,7 @@ public class KöpaVapenfärdigheter : MonoBehaviour {
             }
         }
     }
-    void sub(int index)
+    public void sub(int index)
     {
         int i = färdigheter.FindIndex(x => x.index == index);
         string namn = Färdighetslista.lista.Find(x => x.index == index).namn;

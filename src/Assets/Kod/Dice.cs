@@ -23,7 +23,7 @@ public class Dice : MonoBehaviour
         return value;
     }
 
-    public static int d3(int number, int mod)
+    public static int d3(int number, int mod = 0)
     {
         int value = 0;
         for (int i = 1; i <= number; i++)
@@ -99,7 +99,7 @@ public class Dice : MonoBehaviour
         return value;
     }
 
-    public static int d100(int number, int mod)
+    public static int d100(int number, int mod = 0)
     {
         int value = 0;
         for (int i = 1; i <= number; i++)
