@@ -1,5 +1,6 @@
 // Konsolvärden gör Unitys del för skripten, och inget mer: bygger scenen, anropar varje Start() en gång
 // och för spelarens handlingar (en per rad) till menyernas publika metoder och fält.
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -102,7 +103,35 @@ public class Scen
         ParameterInfo[] parametrar = metod.GetParameters();
         if (parametrar.Length != delar.Length - 1) throw new System.Exception(namn + " tar " + parametrar.Length + " argument");
         object[] argument = parametrar.Length == 0 ? null : new object[] { int.Parse(delar[1]) };
+        kollaKnapp(mål, namn, argument == null ? 0 : (int)argument[0]);
         metod.Invoke(mål, argument);
+    }
+
+    // Som i Unity går en dold eller låst knapp inte att trycka på: knappen som skulle ha anropat metoden letas upp som skripten håller den
+    private static void kollaKnapp(Component mål, string namn, int tal)
+    {
+        object knapp = null;
+        if (namn == "add" || namn == "sub")
+        {
+            foreach (object element in (IEnumerable)(fältvärde(mål, "färdigheter") ?? fältvärde(mål, "formler")))
+                if ((int)fältvärde(element, "index") == tal) knapp = fältvärde(element, namn);
+        }
+        else if (namn == "addSpråk" || namn == "subSpråk")
+        {
+            IList språklista = (IList)fältvärde(mål, "språklista");
+            if (tal >= 0 && tal < språklista.Count) knapp = fältvärde(språklista[tal], namn.Substring(0, 3));
+        }
+        else if (mål is Yrkesval && namn.StartsWith("kolla")) knapp = fältvärde(mål, "b" + namn.Substring(5));
+        else if (mål is KöpaUtrustning && namn == "sälj") knapp = fältvärde(mål, "knapp" + tal);
+        else return;
+        if (knapp == null) throw new System.Exception("ingen sådan knapp");
+        if (!((Button)knapp).gameObject.activeSelf) throw new System.Exception("knappen är dold");
+        if (!((Button)knapp).interactable) throw new System.Exception("knappen är låst");
+    }
+
+    private static object fältvärde(object objekt, string namn)
+    {
+        return objekt.GetType().GetField(namn)?.GetValue(objekt);
     }
 
     private Component komponent(string namn)
@@ -136,7 +165,7 @@ public class Scen
         foreach (FieldInfo fält in meny.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             object värde = fält.GetValue(meny);
-            if (värde is Text text && text.text != string.Empty)
+            if (värde is Text text && !string.IsNullOrEmpty(text.text))
                 utdata.WriteLine(fält.Name + ": " + text.text.TrimEnd('\n').Replace("\n", "\n    "));
             else if (värde is Toggle toggle)
                 utdata.WriteLine(fält.Name + ": " + (toggle.isOn ? "på" : "av") + (toggle.interactable ? "" : ", låst"));

@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -55,6 +56,11 @@ public class UtrustningOchRollformulärTester : Scentest
         Assert.Equal("50", formulär.Vapen4Räckv.text);
         Assert.DoesNotContain("Pålyxa", formulär.Vapen1.text + formulär.Vapen2.text + formulär.Vapen3.text + formulär.Vapen4.text + formulär.Vapen5.text);
         Assert.Contains("1 Ridhäst, 1000 BEP", formulär.utrustning.text);
+
+        // Namn, kön och ålder är inte ifyllda: visa går förbi de tomma (null) texterna som Unity
+        var utdata = new StringWriter();
+        scen.kör(new StringReader("visa Rollformulär"), utdata);
+        Assert.Contains("utrustning: ", utdata.ToString());
     }
 
     [Fact]
