@@ -42,6 +42,10 @@ public class FärdighetsTester : Scentest
         vanliga.sparaFärdighetsvärden();
         Assert.Equal(45, chans(101));
         Assert.Equal(15, chans(13));
+
+        // Menyn initialiseras igen: språkets poäng lämnas tillbaka
+        vanliga.initialiseraMenyer();
+        Assert.Equal(0, Färdighetspoäng.tränad);
     }
 
     [Fact]
@@ -69,7 +73,7 @@ public class FärdighetsTester : Scentest
     }
 
     [Fact]
-    public void trollkarlen_tränar_högst_fyra_och_högst_tre_innan_språk_och_smi_sätter_taket()
+    public void trollkarlen_tränar_högst_fyra_vanliga_och_språk_och_smi_sätter_taket()
     {
         karaktär.yrke = "Trollkarl";
         egenskaper(10, 10, 10, 12, 10, 3, 10);
@@ -80,10 +84,9 @@ public class FärdighetsTester : Scentest
         vanliga.add(3);
         vanliga.add(4);
         vanliga.addSpråk(0);
-        Assert.Equal("0%", vanliga.chansSpråk1.text);
+        Assert.Equal("45%", vanliga.chansSpråk1.text);
         vanliga.add(5);
-        vanliga.add(6);
-        Assert.Equal("   Geografi", vanliga.namnGeografi.text);
+        Assert.Equal("   Första hjälpen", vanliga.namnFörstaHjälpen.text);
         Assert.Equal(4, Färdighetspoäng.tränad);
     }
 
@@ -150,6 +153,14 @@ public class FärdighetsTester : Scentest
         Assert.Equal("   Sammansatt Båge", vapen.namnSammansattBåge.text);
         Assert.Equal("+ Dolk", vapen.namnDolk.text);
         Assert.Equal("   Kortsvärd", vapen.namnKortsvärd.text);
+
+        // Menyn initialiseras igen: en båge och ett lätt vapen kan väljas på nytt
+        vapen.initialiseraMenyer();
+        Assert.Equal(0, Färdighetspoäng.tränad);
+        vapen.add(603);
+        vapen.add(201);
+        Assert.Equal("+ Sammansatt Båge", vapen.namnSammansattBåge.text);
+        Assert.Equal("+ Kortsvärd", vapen.namnKortsvärd.text);
     }
 
     [Fact]
@@ -178,5 +189,11 @@ public class FärdighetsTester : Scentest
         besvärjelser.SparaFärdighetsvärden();
         Assert.Equal(60, chans(1000));
         Assert.Equal(0, chans(1001));
+
+        // Menyn initialiseras igen: chansen visas som noll och poängen lämnas tillbaka
+        besvärjelser.initialiseraMenyer();
+        Assert.Equal("0%", besvärjelser.chansAvbild.text);
+        Assert.Equal(0, Färdighetspoäng.tränad);
+        Assert.Equal(0, Färdighetspoäng.expert);
     }
 }

@@ -140,6 +140,9 @@ public class KöpaBesvärjelser : MonoBehaviour {
 			if (f.index <= 1299) {
 				f.namnFält.text = "   " + Färdighetslista.lista.Find (x => x.index == f.index).namn;
 				f.chans = 0;
+				f.chansFält.text = f.chans.ToString() + "%";
+				if (f.träning > 0) Färdighetspoäng.tränad--;
+				if (f.träning == 2) Färdighetspoäng.expert--;
 				f.träning = 0;
 				f.sub.interactable = false;
 				f.add.interactable = true;

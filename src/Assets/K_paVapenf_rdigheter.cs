@@ -291,6 +291,8 @@ public class KöpaVapenfärdigheter : MonoBehaviour {
         {
             f.namnFält.text = "   " + Färdighetslista.lista.Find(x => x.index == f.index).namn;
             f.chans = 0;
+            if (f.träning > 0) Färdighetspoäng.tränad--;
+            if (f.träning == 2) Färdighetspoäng.expert--;
             f.träning = 0;
             f.sub.interactable = false;
             f.add.interactable = true;
@@ -308,6 +310,8 @@ public class KöpaVapenfärdigheter : MonoBehaviour {
         }
 
         antalVapen = 0;
+        antalBågar = 0;
+        antalLätta = 0;
 
         // Besluta vilka färdigheter som ska visas
 

@@ -204,6 +204,8 @@ public class KöpaVanligaFärdigheter : MonoBehaviour {
             {
                 f.namnFält.text = "   " + Färdighetslista.lista.Find(x => x.index == f.index).namn;
                 f.chans = 0;
+                if (f.träning > 0) Färdighetspoäng.tränad--;
+                if (f.träning == 2) Färdighetspoäng.expert--;
                 f.träning = 0;
                 f.max = 200;
                 f.sub.interactable = false;
@@ -213,6 +215,9 @@ public class KöpaVanligaFärdigheter : MonoBehaviour {
 
         foreach (Språkfält s in språklista) {
             s.textChans.text = "0%";
+            s.chans = 0;
+            if (s.träning > 0) Färdighetspoäng.tränad--;
+            if (s.träning == 2) Färdighetspoäng.expert--;
             s.träning = 0;
             s.sub.interactable = false;
             s.add.interactable = true;
@@ -556,7 +561,7 @@ public class KöpaVanligaFärdigheter : MonoBehaviour {
     public void addSpråk(int i) {
         // Tränad 0, dvs 'vanligt'
         if (språklista[i].träning == 0) {
-            if (karaktär.yrke == "Trollkarl" && språkOchVanliga >= 3)
+            if (karaktär.yrke == "Trollkarl" && språkOchVanliga >= 4)
                 return;
             if (Färdighetspoäng.tränad == 8)
                 return;

@@ -113,6 +113,7 @@ public class Föremål : MonoBehaviour {
         public Skada skada;     
         public int STYGrupp;
 		public string typ;
+		public string tyngd;				// Viktklass [Lätt/Tungt]
 		
 		protected Vapen(): base(10, string.Empty, 0, 0, false) {}
 	}	
@@ -133,7 +134,7 @@ public class Föremål : MonoBehaviour {
 	    	fattning = pFattning;
 	    	STYGrupp = pSTYGrupp;
 	    	BV = pBV;
-	    	typ = pTyp;
+	    	tyngd = pTyp;
 	    	trasig = pTrasig;
 	    	skada = pSkada;
 			typ = "Handvapen";
@@ -157,7 +158,7 @@ public class Föremål : MonoBehaviour {
 	    	STYGrupp = pSTYGrupp;
 	    	räckvidd = pRäckvidd;
 	    	laddtid = pLaddtid;
-	    	typ = pTyp;
+	    	tyngd = pTyp;
 	    	skada = pSkada;
 	    	trasig = pTrasig;
 			typ = "Projektilvapen";
@@ -182,7 +183,7 @@ public class Föremål : MonoBehaviour {
 	    	STYGrupp = pSTYGrupp;
 	    	BV = pBV;
 	    	räckvidd = 1;
-	    	typ = pTyp;
+	    	tyngd = pTyp;
 	    	skada = pSkada;
 	    	trasig = pTrasig;
 			typ = "Kastvapen";
