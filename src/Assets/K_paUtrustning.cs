@@ -209,12 +209,12 @@ public class KöpaUtrustning : MonoBehaviour {
     if(karaktär.utrustning[platsIndex].antal == 0)
       karaktär.utrustning.RemoveAt(platsIndex);
 
-    int vTopia = pris / 100;
-    pris -= (vTopia*100);
+    int vGuld = pris / 100;
+    pris -= (vGuld*100);
     int vSilver = pris / 10;
     int vKoppar = pris % 10;
 
-    karaktär.gm += vTopia;
+    karaktär.gm += vGuld;
     karaktär.sm += vSilver;
     karaktär.km += vKoppar;
 

@@ -298,15 +298,15 @@ public class KöpaVapenfärdigheter : MonoBehaviour {
             f.add.interactable = true;
 
         }
-        foreach (Färdighetsvärde d in färdigheter)
+        foreach (Färdighetsvärde f in färdigheter)
         {
-            d.sub.gameObject.SetActive(false);
-            d.add.gameObject.SetActive(false);
+            f.sub.gameObject.SetActive(false);
+            f.add.gameObject.SetActive(false);
         }
-        foreach (Färdighetsvärde m in färdigheter)
+        foreach (Färdighetsvärde f in färdigheter)
         {
-            m.chans = Färdighetslista.beräknaGrundchans(m.index, karaktär);
-            m.chansFält.text = m.chans.ToString() + "%";
+            f.chans = Färdighetslista.beräknaGrundchans(f.index, karaktär);
+            f.chansFält.text = f.chans.ToString() + "%";
         }
 
         antalVapen = 0;
@@ -398,7 +398,7 @@ public class KöpaVapenfärdigheter : MonoBehaviour {
         }
         foreach (Färdighetsvärde f in färdigheter)
         {
-            if (f.STYgrupp > karaktär.STYGrupp)
+            if (f.STYGrupp > karaktär.STYGrupp)
             {
                 f.sub.gameObject.SetActive(false);
                 f.add.gameObject.SetActive(false);
@@ -523,19 +523,19 @@ public class KöpaVapenfärdigheter : MonoBehaviour {
         public int index;
         public int chans;
         public int träning;
-        public int STYgrupp;
+        public int STYGrupp;
         public string tyngd;
         public Text namnFält;
         public Text chansFält;
         public Button add;
         public Button sub;
 
-        public Färdighetsvärde(int pIndex, int pChans, int pTräning, int pSTYGRupp, string pTyngd, Text pNamnFält, Text pChansFält, Button pSub, Button pAdd)
+        public Färdighetsvärde(int pIndex, int pChans, int pTräning, int pSTYGrupp, string pTyngd, Text pNamnFält, Text pChansFält, Button pSub, Button pAdd)
         {
             index = pIndex;
             chans = pChans;
             träning = pTräning;
-            STYgrupp = pSTYGRupp;
+            STYGrupp = pSTYGrupp;
             tyngd = pTyngd;
             namnFält = pNamnFält;
             chansFält = pChansFält;

@@ -6,7 +6,7 @@ public class Dice : MonoBehaviour
     //Denna används för att generera slumptal
     void Start()
     {
-        //Vi md23agir ett random värde för vårt random tal så att ett tal genereas en gång första gången panelen startar
+        //Vi sätter ett random värde för vårt random tal så att ett tal genereas en gång första gången panelen startar
         Random.seed = System.Environment.TickCount;
 
         //annars kommer vi ej att få något random med tal med hjälp av metoden nedan som säger tärningamll vilket tal den ska ge

@@ -90,7 +90,7 @@ public class Föremål : MonoBehaviour {
 	public class Sköld: Utrustning
 	{
         public int abs;                  // Skölderns absorbering [AB]
-        public int STYGRupp;             // Krävande STY-värde
+        public int STYGrupp;             // Krävande STY-värde
         public int parad;                // Index för paradfärdighet som   används    [999=ej relevant]
         public string typ = "Sköld";     // Instansvariabel för presentation av utrustningens idenitet; sätts persistent av konstruktorn
 
@@ -100,7 +100,7 @@ public class Föremål : MonoBehaviour {
 	    	namn = pNamn;
 	    	vikt = pVikt;
 	    	pris = pPris;
-			STYGRupp = pSTYGrupp;
+			STYGrupp = pSTYGrupp;
 			abs = pAbs;
 	    	trasig = pTrasig;
 			parad = pParad;

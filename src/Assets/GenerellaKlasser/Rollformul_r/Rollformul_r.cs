@@ -345,8 +345,8 @@ public class Rollformulär : MonoBehaviour {
 					// skriver chansen samt chansen i färdigheten med index + 100
 					övrigaFärdigheterS = övrigaFärdigheterS + (Färdighetslista.lista.Find(x => x.index == färdighet.index)).namn + " ";
 					int chans = färdighet.chans;
-					int medianChans = (karaktär.minaFärdigheter.Find(x => x.index == färdighet.index + 100)).chans;
-					övrigaFärdigheterS += chans + "% / " + medianChans + "%\n";
+					int paradChans = (karaktär.minaFärdigheter.Find(x => x.index == färdighet.index + 100)).chans;
+					övrigaFärdigheterS += chans + "% / " + paradChans + "%\n";
 				} else if(färdighet.index >= 600 && färdighet.index <= 799) { // om färdigheten är strid skriver den bara chansen
 					övrigaFärdigheterS = övrigaFärdigheterS + (Färdighetslista.lista.Find(x => x.index == färdighet.index)).namn + " ";
 					int chans = färdighet.chans;
