@@ -154,7 +154,6 @@ public class KöpaBesvärjelser : MonoBehaviour {
 
 		int i = formler.FindIndex (x => x.index == index);
 		string namn = Färdighetslista.lista.Find (x => x.index == index).namn;
-		string egenskap = Färdighetslista.lista.Find (x => x.index == index).egenskap;
 
 		
 		if(formler[i].träning == 0)

@@ -159,8 +159,7 @@ public class KöpaUtrustning : MonoBehaviour {
     }
     if(!finnsRedan)
     {
-      var föremål2 = new Karaktär.Föremål(index,antal);
-      karaktär.utrustning.Add(föremål2);
+      karaktär.utrustning.Add(new Karaktär.Föremål(index,antal));
     }
 
     uppdateraMinUtrustning();
@@ -193,8 +192,6 @@ public class KöpaUtrustning : MonoBehaviour {
 
   public void sälj(int platsIndex)
   {
-    var föremål = new Föremål.Utrustning(10, string.Empty, 0f, 0, false);
-
     int pris = 0;
     foreach (var f1 in Utrustningslista.utrustning)
     {
@@ -227,9 +224,8 @@ public class KöpaUtrustning : MonoBehaviour {
     foreach (var item in karaktär.utrustning)
     {
       knapp[index].interactable = true;
-      textAntal[index].text = (item.antal).ToString();
-      var namn = Utrustningslista.utrustning.Find(u => u.index == item.index).namn;
-      textNamn[index].text = namn;
+      textAntal[index].text = item.antal.ToString();
+      textNamn[index].text = Utrustningslista.utrustning.Find(u => u.index == item.index).namn;
       index++;
     }
     for (int i = index; i < 25; i++)

@@ -170,7 +170,7 @@ public class Färdighetslista : MonoBehaviour
     {
         if ((index >= 700) && (index <= 799))
         {
-            return Utilities.round((karaktär.STY + karaktär.SMI));
+            return Utilities.round(karaktär.STY + karaktär.SMI);
         }
 
         Färdighet fardighet = new Färdighet(999, string.Empty, string.Empty, false);

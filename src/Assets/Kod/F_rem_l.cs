@@ -1,7 +1,5 @@
 using UnityEngine;
 
-// GRUPP E, ofullständigt //
-
 public class Föremål : MonoBehaviour {
 
 	public class Utrustning					// Generellt utrustningsobjekt

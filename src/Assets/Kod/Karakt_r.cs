@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// GRUPP E, färdiggest //  
-
 [System.Serializable]
 public class Karaktär : MonoBehaviour {
 

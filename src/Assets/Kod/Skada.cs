@@ -1,7 +1,5 @@
 using UnityEngine;
 
-// Grupp B, ofullständigt //
-
 public class Skada : MonoBehaviour {
 
 	public string beskrivning;

@@ -193,13 +193,13 @@ public class Rollformulär : MonoBehaviour {
 				Föremål.Sköld sköld = (Föremål.Sköld)Utrustningslista.utrustning.Find(x => x.index == föremål.index);
 				switch(föremål.index) {
 					case 151:
-						sköldTyp.text = string.Format("Liten");
+						sköldTyp.text = "Liten";
 						break;
 					case 152:
-						sköldTyp.text = string.Format("Medelstor");
+						sköldTyp.text = "Medelstor";
 						break;
 					case 153:
-						sköldTyp.text = string.Format("Stor");
+						sköldTyp.text = "Stor";
 						break;
 				}
 				sköldPar.text = (karaktär.minaFärdigheter.Find(x => x.index == sköld.parad)).chans.ToString() + "%";
@@ -344,17 +344,14 @@ public class Rollformulär : MonoBehaviour {
 				if(färdighet.index >= 200 && färdighet.index <= 299 || färdighet.index >= 400 && färdighet.index <= 499) {
 					// skriver chansen samt chansen i färdigheten med index + 100
 					övrigaFärdigheterS = övrigaFärdigheterS + (Färdighetslista.lista.Find(x => x.index == färdighet.index)).namn + " ";
-					int chans = färdighet.chans;
 					int paradChans = (karaktär.minaFärdigheter.Find(x => x.index == färdighet.index + 100)).chans;
-					övrigaFärdigheterS += chans + "% / " + paradChans + "%\n";
+					övrigaFärdigheterS += färdighet.chans + "% / " + paradChans + "%\n";
 				} else if(färdighet.index >= 600 && färdighet.index <= 799) { // om färdigheten är strid skriver den bara chansen
 					övrigaFärdigheterS = övrigaFärdigheterS + (Färdighetslista.lista.Find(x => x.index == färdighet.index)).namn + " ";
-					int chans = färdighet.chans;
-					övrigaFärdigheterS += chans + "%\n";
+					övrigaFärdigheterS += färdighet.chans + "%\n";
 				} else if(färdighet.index >= 800 && färdighet.index <= 899) { // om färdigheten är ockultism
 					övrigaFärdigheterS = övrigaFärdigheterS + (Färdighetslista.lista.Find(x => x.index == färdighet.index)).namn + " ";
-					int chans = färdighet.chans;
-					övrigaFärdigheterS += chans + "%\n";
+					övrigaFärdigheterS += färdighet.chans + "%\n";
 				}
 			}
 		}
