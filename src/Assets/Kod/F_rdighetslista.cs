@@ -4,8 +4,6 @@ using UnityEngine;
 public class Färdighetslista : MonoBehaviour
 {
 
-    private static Dictionary<string, int> lookupTable;
-
     public Färdighetslista() 
     {
         
@@ -191,36 +189,15 @@ public class Färdighetslista : MonoBehaviour
 
         string egenskapsgrupp = fardighet.egenskap;
 
-        if (egenskapsgrupp != null)
+        switch (egenskapsgrupp)
         {
-            // EGENSKAPSGRUPPS-TABELL
-            if (lookupTable == null)
-            {
-                lookupTable = new Dictionary<string, int>(7);
-                lookupTable.Add("STY", 0);
-                lookupTable.Add("FYS", 1);
-                lookupTable.Add("STO", 2);
-                lookupTable.Add("INT", 3);
-                lookupTable.Add("PSY", 4);
-                lookupTable.Add("SMI", 5);
-                lookupTable.Add("KAR", 6);
-            }
-
-            int key;
-
-            if (lookupTable.TryGetValue(egenskapsgrupp, out key))
-            {
-                switch (key)
-                {
-                    case 0: return Utilities.round(karaktär.STY);
-                    case 1: return Utilities.round(karaktär.FYS);
-                    case 2: return Utilities.round(karaktär.STO);
-                    case 3: return Utilities.round(karaktär.INT);
-                    case 4: return Utilities.round(karaktär.PSY);
-                    case 5: return Utilities.round(karaktär.SMI);
-                    case 6: return Utilities.round(karaktär.KAR);
-                }
-            }
+            case "STY": return Utilities.round(karaktär.STY);
+            case "FYS": return Utilities.round(karaktär.FYS);
+            case "STO": return Utilities.round(karaktär.STO);
+            case "INT": return Utilities.round(karaktär.INT);
+            case "PSY": return Utilities.round(karaktär.PSY);
+            case "SMI": return Utilities.round(karaktär.SMI);
+            case "KAR": return Utilities.round(karaktär.KAR);
         }
 
         return 0;
