@@ -349,7 +349,7 @@ public class Rollformulär : MonoBehaviour {
 				} else if(färdighet.index >= 600 && färdighet.index <= 799) { // om färdigheten är strid skriver den bara chansen
 					övrigaFärdigheterS = övrigaFärdigheterS + (Färdighetslista.lista.Find(x => x.index == färdighet.index)).namn + " ";
 					övrigaFärdigheterS += färdighet.chans + "%\n";
-				} else if(färdighet.index >= 800 && färdighet.index <= 899) { // om färdigheten är ockultism
+				} else if(färdighet.index >= 800 && färdighet.index <= 899) { // om färdigheten är en sköld
 					övrigaFärdigheterS = övrigaFärdigheterS + (Färdighetslista.lista.Find(x => x.index == färdighet.index)).namn + " ";
 					övrigaFärdigheterS += färdighet.chans + "%\n";
 				}
